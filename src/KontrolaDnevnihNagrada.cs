@@ -109,14 +109,12 @@ public class KontrolaDnevnihNagrada : MonoBehaviour
     /// </summary>
     public void PokupiNagradu()
     {
-        if (kojiDanUsao < 0)
+        if (kojiDanUsao < 0 || kojiDanUsao >= spisakNagrada.Length)
         {
             Debug.Log("kojiDanUsao<0");
             return;
         }
 
-        // With kojiDanUsao equal to spisakNagrada.Length, this branch would index past the reward
-        // list in DodajDnevnuNagradu.
         if (!PlayerPrefs.HasKey("PokupioDnevnuNagradu" + kojiDanUsao.ToString()))
         {
             Debug.Log("Dobija Nagradu Za Dan " + kojiDanUsao);
@@ -454,9 +452,9 @@ public class KontrolaDnevnihNagrada : MonoBehaviour
 
                 if (Konstante.dobijaNovciceDnevneNagrade)
                 {
-                    // Steps of 5 can pass a target that is not a multiple of 5, for example 12 to
-                    // 17 from 10; the counters are then never equal again.
-                    trenutnoPrikazanBroj += 5;
+                    // The last step stops at the target, so a total that is not a multiple of 5
+                    // is still reached exactly.
+                    trenutnoPrikazanBroj = Mathf.Min(trenutnoPrikazanBroj + 5, brojOsvojenihND);
                 }
                 else
                 {

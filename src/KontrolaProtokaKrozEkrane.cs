@@ -66,8 +66,10 @@ public class KontrolaProtokaKrozEkrane : MonoBehaviour
 			if (paused) {
 				
 				// Time.realtimeSinceStartup keeps counting while the game is paused, so the later
-				// difference is the real time spent away in seconds.
+				// difference is the real time spent away in seconds. The date of leaving is stored
+				// too, so the next start counts the days of absence from the last exit.
 				vremeIzlaska = Time.realtimeSinceStartup;
+				PlayerPrefs.SetString("StaroVremeIzlaz", System.DateTime.Now.ToBinary().ToString());
 
 			} else {
 				CancelInvoke("OnResume");

@@ -114,9 +114,13 @@ public class LokalizujDane : MonoBehaviour
         string trenutni = PlayerPrefs.GetString("jezik", "Engleski");
 
 
-        // ProveriLokalizaciju only checked the language at Start; if a later language has no file,
-        // aset is null and this throws.
+        // ProveriLokalizaciju only checked the language at Start; a later language with no file
+        // leaves the labels as they are.
         aset = Resources.Load(pathToLocalizationFile + trenutni) as TextAsset;
+        if (aset == null)
+        {
+            return;
+        }
         XmlDocument loaded = new XmlDocument();
         loaded.LoadXml(aset.ToString());
 

@@ -61,6 +61,8 @@ public class PodesiPoljaDnevniBonus : MonoBehaviour
             stanjaPoljaD[i].SetActive(false);
             stanjaPoljaC[i].SetActive(false);
         }
+        checkMark.SetActive(false);
+        checkMark2.SetActive(false);
         
         if (stanje == KontrolaDnevnihNagrada.StanjaPoljaDnevniBonus.AktivnoStanje)
         {
@@ -85,8 +87,7 @@ public class PodesiPoljaDnevniBonus : MonoBehaviour
                 stanjaPoljaD[1].SetActive(true);
             }
             
-            // The check marks are only turned on here and never off, so a field keeps them after a
-            // later reset.
+            // The check marks show only in this state; every other state turns them off above.
             UpaliCheckMark();
            
         }else if (stanje == KontrolaDnevnihNagrada.StanjaPoljaDnevniBonus.PeskocenoStanje)

@@ -1,0 +1,45 @@
+using UnityEngine;
+using System;
+
+/// <summary>
+/// Frizider (ekran 9): energija svake hrane i tabovi sa vrstama hrane.
+/// </summary>
+public class FoodShop : MonoBehaviour
+{
+	[Serializable]
+	public class KolonaHrane
+	{
+		public string ime;
+		public int[] energija;
+	}
+
+	// Drinks, Fast, Fruits, Meals, Sweet, Veggies
+	public KolonaHrane[] kolone;
+	public GameObject[] tipoviHrane;
+	public string hranaZaVideo;
+
+	public int VratiEnergijuTrenutneHrane(int kolona, int hrana)
+	{
+		return kolone[kolona].energija[hrana];
+	}
+
+	public void UpaliTipHraneRandom(string tip)
+	{
+		if (tip == "random")
+		{
+			int izabran = UnityEngine.Random.Range(0, tipoviHrane.Length);
+			for (int i = 0; i < tipoviHrane.Length; i++)
+			{
+				tipoviHrane[i].SetActive(i == izabran);
+			}
+		}
+	}
+
+	/// <summary>
+	/// Za odgledan video igrac dobija jos jednu hranu za koju je video pustio.
+	/// </summary>
+	public void OdgledaoVideoZaHranu()
+	{
+		PlayerPrefs.SetInt("BrojHrane" + hranaZaVideo, PlayerPrefs.GetInt("BrojHrane" + hranaZaVideo, 3) + 1);
+	}
+}

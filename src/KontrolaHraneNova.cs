@@ -1,0 +1,47 @@
+using UnityEngine;
+
+/// <summary>
+/// Hrana na tanjirima u kuhinji. Koliko je ostalo od svake hrane cuva se u PlayerPrefs
+/// ("BrojHrane" + ime hrane, 3 na pocetku).
+/// </summary>
+public class KontrolaHraneNova : MonoBehaviour
+{
+	public GameObject[] hrane;
+	public GameObject[] prazniTanjiri;
+	public Transform red;
+	public float korak = 0.75f;
+
+	/// <summary>
+	/// Dok te hrane ima, na tanjiru se pojavljuje sledeca; kada je nestane, tanjir ostaje prazan.
+	/// </summary>
+	public void PojeoHranu(string ime)
+	{
+		for (int i = 0; i < hrane.Length; i++)
+		{
+			if (hrane[i].name == ime)
+			{
+				int ostalo = PlayerPrefs.GetInt("BrojHrane" + ime, 3) - 1;
+				PlayerPrefs.SetInt("BrojHrane" + ime, ostalo);
+				if (ostalo > 0)
+				{
+					hrane[i].SetActive(true);
+					hrane[i].transform.GetChild(1).gameObject.SetActive(true);
+				}
+				else
+				{
+					prazniTanjiri[i].SetActive(true);
+				}
+			}
+		}
+	}
+
+	public void StrelicaLevo()
+	{
+		red.localPosition = red.localPosition + new Vector3(korak, 0, 0);
+	}
+
+	public void StrelicaDesno()
+	{
+		red.localPosition = red.localPosition - new Vector3(korak, 0, 0);
+	}
+}
