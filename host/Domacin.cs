@@ -168,7 +168,8 @@ public static class Domacin
 
 	/// <summary>
 	/// send OBJECT METHOD [ARG]: SendMessage with the argument converted to the method's parameter
-	/// type. Purchases are reported by the store stand-in only.
+	/// type; a method that returns a value (a query of another script) is called and its value printed.
+	/// Purchases are reported by the store stand-in only.
 	/// </summary>
 	static void Posalji(string[] delovi)
 	{
@@ -182,25 +183,34 @@ public static class Domacin
 			string metoda = delovi[i];
 			string argument = i + 1 < delovi.Length ? string.Join(" ", delovi, i + 1, delovi.Length - i - 1) : null;
 			MethodInfo info = objekat.NadjiMetodu(metoda);
+			ParameterInfo[] parametri = info == null ? null : info.GetParameters();
 			if (metoda == "KupioInApp")
 			{
 				Console.WriteLine("send: KupioInApp javlja samo prodavnica (the store reports purchases)");
+				return;
 			}
-			else if (info == null)
+			if (info == null || (parametri.Length == 1 && argument == null))
 			{
-				Console.WriteLine("send: " + objekat.name + " nema metodu " + metoda);
+				Console.WriteLine("send: " + objekat.name + " nema metodu " + metoda + (info == null ? "" : " bez argumenta"));
+				return;
 			}
-			else if (info.GetParameters().Length == 0)
+			object[] argumenti = parametri.Length == 0 ? new object[0] : new[] { parametri[0].ParameterType.IsEnum
+				? Enum.Parse(parametri[0].ParameterType, argument) : Convert.ChangeType(argument, parametri[0].ParameterType, CultureInfo.InvariantCulture) };
+			if (info.ReturnType == typeof(void))
 			{
-				objekat.SendMessage(metoda);
-			}
-			else if (argument == null)
-			{
-				Console.WriteLine("send: " + metoda + " trazi argument");
+				objekat.SendMessage(metoda, argumenti.Length == 0 ? null : argumenti[0]);
 			}
 			else
 			{
-				objekat.SendMessage(metoda, Convert.ChangeType(argument, info.GetParameters()[0].ParameterType, CultureInfo.InvariantCulture));
+				object vlasnik = typeof(GameObject).GetMethod("GetComponent").MakeGenericMethod(info.DeclaringType).Invoke(objekat, null);
+				try
+				{
+					Console.WriteLine("send: " + metoda + " -> " + info.Invoke(vlasnik, argumenti));
+				}
+				catch (TargetInvocationException e)
+				{
+					Console.WriteLine("send: " + metoda + ": " + e.InnerException.Message);
+				}
 			}
 			Pokretac.Frejm();
 			return;
@@ -219,7 +229,7 @@ public static class Domacin
 		{
 			Stablo(koren, 0, ekran);
 		}
-		ekran.Append("Zvuci:");
+		ekran.Append("Zvuci (volume " + AudioListener.volume + "):");
 		foreach (AudioSource zvuk in Pokretac.SviObjekti().Select(o => o.GetComponent<AudioSource>()).Where(z => z != null && z.isPlaying))
 		{
 			ekran.Append(" " + zvuk.name);
@@ -262,6 +272,10 @@ public static class Domacin
 			{
 				ekran.Append(" {" + animator.trenutnoStanje + (parametri != "" ? "; " + parametri : "") + "}");
 			}
+		}
+		if (objekat.transform.localEulerAngles.magnitude > 0)
+		{
+			ekran.Append(" rot" + objekat.transform.localEulerAngles);
 		}
 		ekran.AppendLine();
 		if (objekat.GetComponent<KontrolaZvuka>() != null)

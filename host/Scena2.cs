@@ -304,6 +304,9 @@ public static class Scena2
 			polje.DobijaNovcice = i % 2 == 0;
 			polje.DobijaDijamante = i % 2 == 1;
 			polje.dobitakZaPolje = i % 2 == 0 ? 25 * (i / 2 + 1) : 5 * (i / 2 + 1);
+			polje.CoinPolje.SetActive(polje.DobijaNovcice);
+			polje.DijamantPolje.SetActive(polje.DobijaDijamante);
+			(polje.DobijaNovcice ? polje.coinDobitakText : polje.diamondDobitakText).text = "+" + polje.dobitakZaPolje;
 			return polje;
 		}).ToArray();
 
@@ -454,6 +457,7 @@ public static class Scena2
 		dress.catArray[5].elements[1].materialID4 = "Repic";
 		dress.catArray[5].elements[2].matFrizura = frizura;
 		dress.catArray[5].elements[2].materialID4 = "Punda";
+		dress.catArray[4].elements[1].boolNew = true;
 		dress.palette = new DressCharacter.ColoringPalette { name = "Boje", list = new[] { Color.white, Color.red, new Color(1, 0.6f, 0.8f), Color.blue, new Color(1, 0.9f, 0.2f) } };
 		dress.kupaciKostim = new[] { deo("KupaciKostim"), deo("Peskir") };
 		dress.MainDressUpBadge = badge;

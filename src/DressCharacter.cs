@@ -1293,9 +1293,9 @@ public class DressCharacter : MonoBehaviour {
 			PlayerPrefs.SetInt("colorActiveCharacterC" + categoryIndex + "E" + getCurrentElementIndex(categoryIndex), catArray[categoryIndex].elements[getCurrentElementIndex(categoryIndex)].currentColorIndex);
 		}
 
-		// The view is rebuilt from the active index just committed above, not from the current
-		// one.
-		SetElement(categoryIndex, getActiveElementIndex(categoryIndex));
+		// The view is rebuilt from the choice just committed above, which SetElement also marks
+		// active.
+		SetElement(categoryIndex, getCurrentElementIndex(categoryIndex));
 	}
 
 	public void SetElement(int categoryIndex, int elementIndex)

@@ -126,12 +126,11 @@ public class KontrolaDnevnihNagrada : MonoBehaviour
             // The timer restarts at the moment of collection, so the next day opens 24 hours after
             // this call.
             SetujSadasnjeVreme();
-            // Fields are redrawn before the index moves, so the collected day shows as filled and
-            // no later day shows as active.
+            // The collected day shows as filled and no later day shows as active. Only the saved
+            // index moves on, so a second tap the same day finds this day collected.
             PodesiStanjaPolja(kojiDanUsao);
-            kojiDanUsao++;
 
-            PlayerPrefs.SetInt("kojiDanUsao", kojiDanUsao);
+            PlayerPrefs.SetInt("kojiDanUsao", kojiDanUsao + 1);
         }
     }
 

@@ -8,6 +8,13 @@ public class KontrolaEnergija : MonoBehaviour
 {
 	public GameObject[] efektiKuhinje;
 
+	// Zastavice od sacuvanih vrednosti vec na pocetku, pre prvog ulaska u sobu.
+	void Awake()
+	{
+		VratiEnergijuKuhinja();
+		VratiEnergijuKupatilo();
+	}
+
 	public int VratiEnergijuKuhinja()
 	{
 		return Promeni("EnergijaKuhinja", 0);

@@ -17,6 +17,8 @@ public class ScreenShotKontroler : MonoBehaviour
 
 	IEnumerator Slikanje()
 	{
+		// Dugmici se sklanjaju frejm kasnije, da soba stigne da vrati pritisnuto dugme.
+		yield return null;
 		PrikaziDugmice(false);
 		yield return null;
 		string putanja = Application.persistentDataPath + "/Slika" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".png";

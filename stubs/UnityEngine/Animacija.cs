@@ -79,12 +79,6 @@ namespace UnityEngine
 		public void SetFloat(string name, float value) { parametri[name] = value; }
 		public void SetTrigger(string name) { parametri[name] = okidac; }
 
-		public void ResetTrigger(string name)
-		{
-			if (Vrednost(name) as string == okidac)
-				parametri.Remove(name);
-		}
-
 		public bool GetBool(string name) { return Vrednost(name) is bool ? (bool)parametri[name] : false; }
 		public int GetInteger(string name) { return Vrednost(name) is int ? (int)parametri[name] : 0; }
 		public float GetFloat(string name) { return Vrednost(name) is float ? (float)parametri[name] : 0f; }

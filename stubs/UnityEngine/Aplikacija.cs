@@ -70,14 +70,13 @@ namespace UnityEngine
 	/// </summary>
 	public static class Input
 	{
-		internal static bool dole, gore, drzi;
+		internal static bool dole, gore;
 		internal static HashSet<KeyCode> pusteni = new HashSet<KeyCode>();
 
 		public static Vector3 mousePosition { get; internal set; }
 
 		public static bool GetMouseButtonDown(int button) { return button == 0 && dole; }
 		public static bool GetMouseButtonUp(int button) { return button == 0 && gore; }
-		public static bool GetMouseButton(int button) { return button == 0 && drzi; }
 		public static bool GetKeyUp(KeyCode key) { return pusteni.Contains(key); }
 
 		internal static void ObrisiJednokratno()
@@ -90,7 +89,6 @@ namespace UnityEngine
 		internal static void Resetuj()
 		{
 			ObrisiJednokratno();
-			drzi = false;
 			mousePosition = Vector3.zero;
 		}
 	}
@@ -103,11 +101,6 @@ namespace UnityEngine
 		public static void Log(object message)
 		{
 			Console.Out.WriteLine(message == null ? "Null" : message.ToString());
-		}
-
-		public static void LogWarning(object message)
-		{
-			Log(message);
 		}
 
 		public static void LogError(object message)
@@ -164,10 +157,5 @@ namespace UnityEngine
 		{
 			this.tooltip = tooltip;
 		}
-	}
-
-	[AttributeUsage(AttributeTargets.Field)]
-	public class SerializeField : Attribute
-	{
 	}
 }

@@ -198,11 +198,7 @@ namespace UnityEngine
 
 		public Vector3 localEulerAngles { get; set; }
 
-		public Transform parent
-		{
-			get { return roditelj; }
-			set { SetParent(value); }
-		}
+		public Transform parent { get { return roditelj; } }
 
 		public Vector3 position
 		{
@@ -299,11 +295,6 @@ namespace UnityEngine
 			Pokretac.ZaustaviKorutine(this, methodName);
 		}
 
-		public void StopAllCoroutines()
-		{
-			Pokretac.ZaustaviKorutine(this, null);
-		}
-
 		public void Invoke(string methodName, float time)
 		{
 			Pokretac.Zakazi(this, methodName, time);
@@ -312,11 +303,6 @@ namespace UnityEngine
 		public void CancelInvoke(string methodName)
 		{
 			Pokretac.OtkaziPozive(this, methodName);
-		}
-
-		public void CancelInvoke()
-		{
-			Pokretac.OtkaziPozive(this, null);
 		}
 	}
 }

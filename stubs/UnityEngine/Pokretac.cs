@@ -215,16 +215,8 @@ namespace UnityEngine
 		public static void Mis(Vector3 pozicija, bool dole, bool gore)
 		{
 			Input.mousePosition = pozicija;
-			if (dole)
-			{
-				Input.dole = true;
-				Input.drzi = true;
-			}
-			if (gore)
-			{
-				Input.gore = true;
-				Input.drzi = false;
-			}
+			Input.dole |= dole;
+			Input.gore |= gore;
 		}
 
 		public static void Taster(KeyCode k)

@@ -10,11 +10,6 @@ namespace UnityEngine
 			isPlaying = true;
 		}
 
-		public void PlayDelayed(float delay)
-		{
-			isPlaying = true;
-		}
-
 		public void Stop()
 		{
 			isPlaying = false;
