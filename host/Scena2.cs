@@ -132,7 +132,7 @@ public static class Scena2
 		protok.fullscreenEkrani = fullscreen;
 		FoodShop frizider = fullscreen.ekrani[9].AddComponent<FoodShop>();
 		string[] vrsteHrane = { "Drinks", "Fast", "Fruits", "Meals", "Sweet", "Veggies" };
-		frizider.kolone = vrsteHrane.Select((ime, k) => new FoodShop.KolonaHrane { ime = ime, energija = Enumerable.Range(0, 10).Select(n => 4 + 2 * n + k).ToArray() }).ToArray();
+		frizider.kolone = vrsteHrane.Select((ime, k) => new FoodShop.KolonaHrane { energija = Enumerable.Range(0, 10).Select(n => 4 + 2 * n + k).ToArray() }).ToArray();
 		frizider.tipoviHrane = vrsteHrane.Select(ime => N("Tab" + ime, frizider.gameObject)).ToArray();
 		frizider.hranaZaVideo = "HranaFruits3";
 

@@ -9,7 +9,6 @@ public class FoodShop : MonoBehaviour
 	[Serializable]
 	public class KolonaHrane
 	{
-		public string ime;
 		public int[] energija;
 	}
 
