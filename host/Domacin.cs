@@ -54,6 +54,19 @@ public static class Domacin
 		Console.WriteLine("> " + linija);
 		string[] delovi = linija.Split(' ', StringSplitOptions.RemoveEmptyEntries);
 		string ostatak = linija.Substring(delovi[0].Length).Trim();
+		try
+		{
+			Komanda(delovi, ostatak);
+		}
+		catch (FormatException)
+		{
+			Console.WriteLine(delovi[0] + ": nije broj u \"" + ostatak + "\"");
+		}
+		return delovi[0] != "quit";
+	}
+
+	static void Komanda(string[] delovi, string ostatak)
+	{
 		switch (delovi[0])
 		{
 			case "tap":
@@ -66,16 +79,17 @@ public static class Domacin
 					if (Postoji(od) && Postoji(doTacke))
 					{
 						Pritisak(Tacka(od), Tacka(doTacke), 10);
-						return true;
+						return;
 					}
 				}
 				Console.WriteLine("drag: nema tih objekata");
 				break;
 			case "hold":
+				float sekunde = Broj(delovi[delovi.Length - 1]);
 				Vector3 tacka = Tacka(string.Join(" ", delovi, 1, delovi.Length - 2));
 				Pokretac.Mis(tacka, true, false);
 				Pokretac.Frejm();
-				Frejmovi(Broj(delovi[delovi.Length - 1]));
+				Frejmovi(sekunde);
 				Pokretac.Mis(tacka, false, true);
 				Pokretac.Frejm();
 				break;
@@ -96,12 +110,11 @@ public static class Domacin
 				Console.Write(Ekran());
 				break;
 			case "quit":
-				return false;
+				break;
 			default:
 				Console.WriteLine("nepoznata komanda: " + delovi[0]);
 				break;
 		}
-		return true;
 	}
 
 	static float Broj(string tekst)
@@ -167,8 +180,9 @@ public static class Domacin
 	}
 
 	/// <summary>
-	/// send OBJECT METHOD [ARG]: SendMessage with the argument converted to the method's parameter
-	/// type; a method that returns a value (a query of another script) is called and its value printed.
+	/// send OBJECT METHOD [ARG ...]: SendMessage with the argument converted to the method's parameter
+	/// type; a method with more parameters, or one that returns a value (a query of another script), is
+	/// called directly with each argument converted, and its value printed (a list as its items).
 	/// Purchases are reported by the store stand-in only.
 	/// </summary>
 	static void Posalji(string[] delovi)
@@ -181,7 +195,7 @@ public static class Domacin
 				continue;
 			}
 			string metoda = delovi[i];
-			string argument = i + 1 < delovi.Length ? string.Join(" ", delovi, i + 1, delovi.Length - i - 1) : null;
+			string[] reci = delovi.Skip(i + 1).ToArray();
 			MethodInfo info = objekat.NadjiMetodu(metoda);
 			ParameterInfo[] parametri = info == null ? null : info.GetParameters();
 			if (metoda == "KupioInApp")
@@ -189,14 +203,30 @@ public static class Domacin
 				Console.WriteLine("send: KupioInApp javlja samo prodavnica (the store reports purchases)");
 				return;
 			}
-			if (info == null || (parametri.Length == 1 && argument == null))
+			if (info != null && parametri.Length == 1 && reci.Length > 1)
 			{
-				Console.WriteLine("send: " + objekat.name + " nema metodu " + metoda + (info == null ? "" : " bez argumenta"));
+				reci = new[] { string.Join(" ", reci) };
+			}
+			if (info == null || (parametri.Length > 0 && reci.Length != parametri.Length))
+			{
+				Console.WriteLine("send: " + objekat.name + " nema metodu " + metoda + (info == null ? "" : " sa " + reci.Length + " argumenata"));
 				return;
 			}
-			object[] argumenti = parametri.Length == 0 ? new object[0] : new[] { parametri[0].ParameterType.IsEnum
-				? Enum.Parse(parametri[0].ParameterType, argument) : Convert.ChangeType(argument, parametri[0].ParameterType, CultureInfo.InvariantCulture) };
-			if (info.ReturnType == typeof(void))
+			object[] argumenti = new object[parametri.Length];
+			for (int a = 0; a < parametri.Length; a++)
+			{
+				Type tip = parametri[a].ParameterType;
+				try
+				{
+					argumenti[a] = tip.IsEnum ? Enum.Parse(tip, reci[a]) : Convert.ChangeType(reci[a], tip, CultureInfo.InvariantCulture);
+				}
+				catch (Exception)
+				{
+					Console.WriteLine("send: " + metoda + ": \"" + reci[a] + "\" nije " + tip.Name);
+					return;
+				}
+			}
+			if (info.ReturnType == typeof(void) && parametri.Length <= 1)
 			{
 				objekat.SendMessage(metoda, argumenti.Length == 0 ? null : argumenti[0]);
 			}
@@ -205,7 +235,11 @@ public static class Domacin
 				object vlasnik = typeof(GameObject).GetMethod("GetComponent").MakeGenericMethod(info.DeclaringType).Invoke(objekat, null);
 				try
 				{
-					Console.WriteLine("send: " + metoda + " -> " + info.Invoke(vlasnik, argumenti));
+					object vrednost = info.Invoke(vlasnik, argumenti);
+					if (info.ReturnType != typeof(void))
+					{
+						Console.WriteLine("send: " + metoda + " -> " + (vrednost is System.Collections.IEnumerable lista && !(vrednost is string) ? string.Join(", ", lista.Cast<object>()) : vrednost));
+					}
 				}
 				catch (TargetInvocationException e)
 				{

@@ -89,12 +89,11 @@ public static class Scena2
 		protok.ZajednickoZaSobe = zajednicko;
 		CoinsKontroler coins = N("CoinsControler").AddComponent<CoinsKontroler>();
 		protok.coinsKontroler = coins;
-		coins.koiniText = Tekst("BrojKoina", zajednicko, PlayerPrefs.GetInt("brojKoina").ToString());
-		coins.dijamantiText = Tekst("BrojDijamanata", zajednicko, PlayerPrefs.GetInt("brojDijamanata").ToString());
+		coins.koiniText = Tekst("BrojKoina", zajednicko);
+		coins.dijamantiText = Tekst("BrojDijamanata", zajednicko);
 		KontrolaBubbles bubbles = N("KontrolaBubbles").AddComponent<KontrolaBubbles>();
 		protok.kontrolaBubbles = bubbles;
 		bubbles.bubbles = Enumerable.Range(0, 4).Select(i => N("Bubble" + i, zajednicko, 0, 4.2f, false)).ToArray();
-		bubbles.bubblesSpavaca = Enumerable.Range(0, 2).Select(i => N("BubbleSpavaca" + i, zajednicko, 0, 4.2f, false)).ToArray();
 		GameObject dressUpBadge = N("DressUpBadge", zajednicko, 2.5f, 3.8f);
 		Transform pozicijaUsta = N("PozicijaUsta", null, 100, 1.8f).transform;
 
@@ -121,6 +120,7 @@ public static class Scena2
 		KontrolaEkrana3D ekrani3d = N("KontrolaEkrana3D").AddComponent<KontrolaEkrana3D>();
 		ekrani3d.sobe = sobe3d;
 		protok.ekrani3d = ekrani3d;
+		bubbles.bubblesSpavaca = Enumerable.Range(0, 2).Select(i => N("BubbleSpavaca" + i, sobeHUD[3], 0, 4.2f, false)).ToArray();
 		KontrolaEkranaHUD hudEkrani = N("KontrolaEkranaHUD").AddComponent<KontrolaEkranaHUD>();
 		hudEkrani.sobe = sobeHUD;
 		protok.hudEkrani = hudEkrani;
@@ -133,8 +133,7 @@ public static class Scena2
 		FoodShop frizider = fullscreen.ekrani[9].AddComponent<FoodShop>();
 		string[] vrsteHrane = { "Drinks", "Fast", "Fruits", "Meals", "Sweet", "Veggies" };
 		frizider.kolone = vrsteHrane.Select((ime, k) => new FoodShop.KolonaHrane { energija = Enumerable.Range(0, 10).Select(n => 4 + 2 * n + k).ToArray() }).ToArray();
-		frizider.tipoviHrane = vrsteHrane.Select(ime => N("Tab" + ime, frizider.gameObject)).ToArray();
-		frizider.hranaZaVideo = "HranaFruits3";
+		frizider.tipoviHrane = vrsteHrane.Select((ime, k) => N("Tab" + ime, frizider.gameObject, 0, 0, k == 0)).ToArray();
 
 		Dijalozi(protok, animacije, coins, dress);
 
@@ -199,6 +198,7 @@ public static class Scena2
 		dekorKuhinja.badge = N("NoviDekorKuhinja", sobeHUD[1], 1.9f, 3.8f);
 		KontrolaHraneNova hrana = N("KontrolaHraneNova").AddComponent<KontrolaHraneNova>();
 		hrana.red = N("Tanjiri", sobeHUD[1], 0, -3.5f).transform;
+		frizider.kontrolaHrane = hrana;
 		string[] hrane = { "HranaDrinks1", "HranaFast2", "HranaFruits3", "HranaMeals4", "HranaSweet5", "HranaVeggies6", "HranaPotions1" };
 		string[] prazni = vrsteHrane.Concat(new[] { "Potions" }).Select(ime => "Tanjir" + ime + "Prazno").ToArray();
 		GameObject[] tanjiri = hrane.Select((ime, i) => N("Tanjir" + i, hrana.red.gameObject, -2.4f + 0.8f * i, 0)).ToArray();
@@ -415,29 +415,29 @@ public static class Scena2
 		dress.catArray = new[]
 		{
 			Kategorija("Oci", DressCharacter.Category.Type.EyeColor,
-				E("Plave", 0, 0, 0, Tip.None, true, true, "Plave"),
+				E("Plave", 0, 1, 0, Tip.None, true, true, "Plave"),
 				E("Zelene", 1, 1, 100, Tip.None, false, false, "Zelene"),
 				E("Braon", 2, 2, 20, Tip.Diamonds, false, false, "Braon")),
 			Kategorija("Krzno", DressCharacter.Category.Type.Furs,
-				E("Belo", 0, 0, 0, Tip.None, true, true, "Bela", "BelaTelo"),
+				E("Belo", 0, 1, 0, Tip.None, true, true, "Bela", "BelaTelo"),
 				E("Sivo", 1, 1, 150, Tip.None, false, false, "Siva", "SivaTelo"),
 				E("Crno", 2, 1, 0, Tip.Video, false, false, "Crna", "CrnaTelo")),
 			Kategorija("Kostimi", DressCharacter.Category.Type.Costumes,
-				E("BezKostima", 0, 0, 0, Tip.None, true, true),
+				E("BezKostima", 0, 1, 0, Tip.None, true, true),
 				E("Gusar", 1, 1, 300, Tip.None, false, false, "Gusar", null, deo("GusarKapa"), deo("GusarOdelo")),
 				E("Vila", 2, 2, 30, Tip.Diamonds, false, false, "Vila", null, deo("VilaKrila")),
 				E("Princeza", 3, 1, 0, Tip.Video, false, false, "Princeza", null, deo("PrincezaHaljina"))),
 			Kategorija("Outfit", DressCharacter.Category.Type.OutFits,
-				E("BezOdece", 0, 0, 0, Tip.None, true, false),
-				E("Haljina", 1, 0, 0, Tip.None, true, true, "Haljina", "Sandale", deo("Haljina"), deo("Sandale")),
+				E("BezOdece", 0, 1, 0, Tip.None, true, false),
+				E("Haljina", 1, 1, 0, Tip.None, true, true, "Haljina", "Sandale", deo("Haljina"), deo("Sandale")),
 				E("Trenerka", 2, 1, 200, Tip.None, false, false, "Trenerka", "Patike", deo("Trenerka")),
 				E("Majica", 3, 1, 0, Tip.Chest1, false, false, "Majica", null, deo("Majica"))),
 			Kategorija("Naocare", DressCharacter.Category.Type.Glasses,
-				E("BezNaocara", 0, 0, 0, Tip.None, true, true),
+				E("BezNaocara", 0, 1, 0, Tip.None, true, true),
 				E("Suncane", 1, 1, 120, Tip.None, false, false, null, null, deo("SuncaneNaocare")),
 				E("Okrugle", 2, 3, 15, Tip.Diamonds, false, false, null, null, deo("OkrugleNaocare"))),
 			Kategorija("Frizure", DressCharacter.Category.Type.Hats,
-				E("BezFrizure", 0, 0, 0, Tip.None, true, true),
+				E("BezFrizure", 0, 1, 0, Tip.None, true, true),
 				E("Repic", 1, 1, 80, Tip.None, false, false, null, null, deo("Repic")),
 				E("Punda", 2, 1, 0, Tip.Day5, false, false, null, null, deo("Punda"))),
 		};

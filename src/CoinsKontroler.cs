@@ -9,6 +9,12 @@ public class CoinsKontroler : MonoBehaviour
 	public Text koiniText;
 	public Text dijamantiText;
 
+	void Start()
+	{
+		koiniText.text = PlayerPrefs.GetInt("brojKoina").ToString();
+		dijamantiText.text = PlayerPrefs.GetInt("brojDijamanata").ToString();
+	}
+
 	public void PovecajBrojKoina(int broj)
 	{
 		koiniText.text = Povecaj("brojKoina", broj);

@@ -2,7 +2,7 @@ using UnityEngine;
 using System;
 
 /// <summary>
-/// Frizider (ekran 9): energija svake hrane i tabovi sa vrstama hrane.
+/// Frizider (ekran 9): energija svake hrane i tabovi sa vrstama hrane, od kojih se vidi jedan.
 /// </summary>
 public class FoodShop : MonoBehaviour
 {
@@ -15,7 +15,7 @@ public class FoodShop : MonoBehaviour
 	// Drinks, Fast, Fruits, Meals, Sweet, Veggies
 	public KolonaHrane[] kolone;
 	public GameObject[] tipoviHrane;
-	public string hranaZaVideo;
+	public KontrolaHraneNova kontrolaHrane;
 
 	public int VratiEnergijuTrenutneHrane(int kolona, int hrana)
 	{
@@ -35,10 +35,16 @@ public class FoodShop : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Za odgledan video igrac dobija jos jednu hranu za koju je video pustio.
+	/// Za odgledan video igrac dobija jos jednu hranu iz kuhinje one vrste ciji je tab upaljen.
 	/// </summary>
 	public void OdgledaoVideoZaHranu()
 	{
-		PlayerPrefs.SetInt("BrojHrane" + hranaZaVideo, PlayerPrefs.GetInt("BrojHrane" + hranaZaVideo, 3) + 1);
+		for (int i = 0; i < tipoviHrane.Length; i++)
+		{
+			if (tipoviHrane[i].activeSelf)
+			{
+				kontrolaHrane.DodajHranu(i);
+			}
+		}
 	}
 }

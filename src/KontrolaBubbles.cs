@@ -32,14 +32,14 @@ public class KontrolaBubbles : MonoBehaviour
 	{
 		for (int i = 0; i < bubbles.Length; i++)
 		{
-			if (bubbles[i].activeSelf)
+			if (bubbles[i].activeInHierarchy)
 			{
 				return true;
 			}
 		}
 		for (int i = 0; i < bubblesSpavaca.Length; i++)
 		{
-			if (bubblesSpavaca[i].activeSelf)
+			if (bubblesSpavaca[i].activeInHierarchy)
 			{
 				return true;
 			}

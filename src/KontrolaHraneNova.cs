@@ -11,6 +11,14 @@ public class KontrolaHraneNova : MonoBehaviour
 	public Transform red;
 	public float korak = 0.75f;
 
+	void Start()
+	{
+		for (int i = 0; i < hrane.Length; i++)
+		{
+			PrikaziTanjir(i);
+		}
+	}
+
 	/// <summary>
 	/// Dok te hrane ima, na tanjiru se pojavljuje sledeca; kada je nestane, tanjir ostaje prazan.
 	/// </summary>
@@ -33,6 +41,22 @@ public class KontrolaHraneNova : MonoBehaviour
 				}
 			}
 		}
+	}
+
+	/// <summary>
+	/// Jos jedna hrana sa tanjira i (za odgledan video); ako je tanjir bio prazan, hrana je opet na njemu.
+	/// </summary>
+	public void DodajHranu(int i)
+	{
+		PlayerPrefs.SetInt("BrojHrane" + hrane[i].name, PlayerPrefs.GetInt("BrojHrane" + hrane[i].name, 3) + 1);
+		PrikaziTanjir(i);
+	}
+
+	void PrikaziTanjir(int i)
+	{
+		bool ima = PlayerPrefs.GetInt("BrojHrane" + hrane[i].name, 3) > 0;
+		hrane[i].SetActive(ima);
+		prazniTanjiri[i].SetActive(!ima);
 	}
 
 	public void StrelicaLevo()

@@ -152,11 +152,11 @@ public class AndroidTest
 
 		// bez otvorenog primaoca nagrada ne stize nigde
 		Igra.Do("send Komunikacija PustiVideoReklame hrana", "send Komunikacija PustiVideoReklame levelUP");
-		Assert.False(PlayerPrefs.HasKey("BrojHraneHranaFruits3"));
+		Assert.False(PlayerPrefs.HasKey("BrojHraneHranaDrinks1"));
 		Assert.Equal("0", Tekst("BrojKoina"));
 
 		Igra.Do("send KontrolaProtokaKrozEkrane UpaliFrizider", "send Komunikacija PustiVideoReklame hrana");
-		Assert.Equal(4, PlayerPrefs.GetInt("BrojHraneHranaFruits3"));
+		Assert.Equal(4, PlayerPrefs.GetInt("BrojHraneHranaDrinks1"));
 
 		Igra.Do("send KontrolaProtokaKrozEkrane UpaliDressUpSobu");
 		dress.ViewElement(1, 2);

@@ -239,6 +239,31 @@ public class GarderobaTest
 	}
 
 	[Fact]
+	public void SacuvaniNivoOtkljucavaSvojeStvariPosleNovogStarta()
+	{
+		Igra.GlavnaScena("PrviPut=sad", "TrenutniLevel=5");
+		Assert.Equal("13", Igra.Nadji<Text>("BrojNovih").text);
+		Assert.Equal("000000001", Stanje(0, 2));
+		Assert.Empty(Pokretac.Greske);
+	}
+
+	[Fact]
+	public void PocetneStvariSeBirajuNaPrvomIPosleNovogStarta()
+	{
+		int[,] pocetne = { { 0, 0 }, { 1, 0 }, { 2, 0 }, { 3, 0 }, { 3, 1 }, { 4, 0 }, { 5, 0 } };
+		Igra.GlavnaScena();
+		for (int start = 0; start < 2; start++)
+		{
+			for (int i = 0; i < pocetne.GetLength(0); i++)
+			{
+				Assert.Equal("010000000", Stanje(pocetne[i, 0], pocetne[i, 1]));
+			}
+			Igra.GlavnaScena(NoviStart());
+		}
+		Assert.Empty(Pokretac.Greske);
+	}
+
+	[Fact]
 	public void ProdavnicaDajeCenuNivoDugmeIImeBezPrelomaReda()
 	{
 		Igra.GlavnaScena();
@@ -303,6 +328,8 @@ public class GarderobaTest
 		Igra.GlavnaScena("characterSeen3=", "boughtCharacter3=1000");
 		DressCharacter d = D;
 		// nivo 0 se broji samo kupljen: BezOdece jeste, Haljina nije (ali je vidjena pri oblacenju)
+		E(3, 0).unlockAtLvl = 0;
+		E(3, 1).unlockAtLvl = 0;
 		Assert.Equal(new[] { 1, 2, 2, 3, 1, 2 }, d.GetCategoryIndecesAndElementsNumberForUnseenElements());
 		Assert.Equal("11", Igra.Nadji<Text>("BrojNovih").text);
 		Igra.Do("send DressCharacter LockAllItems");

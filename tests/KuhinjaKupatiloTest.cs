@@ -193,10 +193,12 @@ public class KuhinjaKupatiloTest
 	}
 
 	[Fact]
-	public void FrizidernOtvaraEkran9APrazanTanjirNaNasumicnojVrsti()
+	public void TanjiriPoSacuvanomBrojuFrizidernNaJednojVrstiAVideoVracaHranuTeVrste()
 	{
-		Igra.GlavnaScena("BrojHraneHranaSweet5=1");
+		string[] prazne = { "HranaDrinks1", "HranaFast2", "HranaFruits3", "HranaMeals4", "HranaVeggies6" };
+		Igra.GlavnaScena(prazne.Select(ime => "BrojHrane" + ime + "=0").Append("BrojHraneHranaSweet5=1").ToArray());
 		Igra.Do(Kuhinja);
+		Assert.True(Igra.Aktivan("TanjirFastPrazno") && !Igra.Aktivan("HranaFast2") && Igra.Aktivan("HranaPotions1"));
 		Igra.Nadji<Animator>("FriziderDugme").SetBool("treperiDugme", true);
 		Igra.Do("tap FriziderDugme");
 		Assert.False(Objekat("FriziderDugme").GetComponent<Animator>().GetBool("treperiDugme"));
@@ -206,7 +208,13 @@ public class KuhinjaKupatiloTest
 
 		Igra.Do(Kuhinja, "drag HranaSweet5 PozicijaUsta", "tap TanjirSweetPrazno");
 		Assert.True(Igra.Aktivan("9ShopFrizideriSviEkran"));
-		Assert.Single(Objekat("9ShopFrizideriSviEkran").GetComponent<FoodShop>().tipoviHrane, t => t.activeSelf);
+		FoodShop frizider = Objekat("9ShopFrizideriSviEkran").GetComponent<FoodShop>();
+		Assert.Single(frizider.tipoviHrane, t => t.activeSelf);
+		int vrsta = System.Array.FindIndex(frizider.tipoviHrane, t => t.activeSelf);
+		Igra.Do("send Komunikacija PustiVideoReklame hrana", Kuhinja);
+		GameObject jelo = frizider.kontrolaHrane.hrane[vrsta];
+		Assert.True(Igra.Aktivan(jelo.name) && !frizider.kontrolaHrane.prazniTanjiri[vrsta].activeSelf);
+		Assert.Equal(1, PlayerPrefs.GetInt("BrojHrane" + jelo.name));
 		Assert.Empty(Pokretac.Greske);
 	}
 

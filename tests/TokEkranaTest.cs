@@ -248,11 +248,14 @@ public class TokEkranaTest
 		Assert.False(protok.DaLiJeAktivanNekiBubble());
 		Posalji("UpaliBubble 1");
 		Assert.True(Igra.Aktivan("Bubble1") && protok.DaLiJeAktivanNekiBubble());
-		Posalji("UpaliBubbleZaSpavacu 0");
+		Posalji("UpaliSobuSpavacu", "UpaliBubbleZaSpavacu 0");
 		Assert.True(!Igra.Aktivan("Bubble1") && Igra.Aktivan("BubbleSpavaca0") && protok.DaLiJeAktivanNekiBubble());
+		// oblacici spavace sobe odlaze sa njenim HUD-om
+		Posalji("UpaliSobuKuhinju");
+		Assert.False(Igra.Aktivan("BubbleSpavaca0") || protok.DaLiJeAktivanNekiBubble());
 		Posalji("UpaliBubble 3");
-		Assert.True(!Igra.Aktivan("BubbleSpavaca0") && Igra.Aktivan("Bubble3"));
-		Posalji("UgasiSveBubblove");
+		Assert.True(Igra.Aktivan("Bubble3"));
+		Posalji("UgasiSveBubblove", "UpaliSobuDnevnu");
 		Assert.False(protok.DaLiJeAktivanNekiBubble());
 
 		Assert.False(protok.DaLiJeAktivanDailyBonus());

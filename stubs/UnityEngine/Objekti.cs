@@ -2,6 +2,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine
@@ -126,7 +127,8 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// For the host: the method SendMessage would call first (its parameter type tells how to convert an argument).
+		/// For the host: the method SendMessage would call first (its parameter type tells how to convert an argument),
+		/// else a public method of that name with more parameters, which the host calls as another script would.
 		/// </summary>
 		public MethodInfo NadjiMetodu(string methodName)
 		{
@@ -138,6 +140,12 @@ namespace UnityEngine
 					if (m != null)
 						return m;
 				}
+			}
+			foreach (Component c in komponente)
+			{
+				MethodInfo m = c is MonoBehaviour ? c.GetType().GetMethods().FirstOrDefault(n => n.Name == methodName) : null;
+				if (m != null)
+					return m;
 			}
 			return null;
 		}
