@@ -28,17 +28,9 @@ public class KontrolaHraneNova : MonoBehaviour
 		{
 			if (hrane[i].name == ime)
 			{
-				int ostalo = PlayerPrefs.GetInt("BrojHrane" + ime, 3) - 1;
-				PlayerPrefs.SetInt("BrojHrane" + ime, ostalo);
-				if (ostalo > 0)
-				{
-					hrane[i].SetActive(true);
-					hrane[i].transform.GetChild(1).gameObject.SetActive(true);
-				}
-				else
-				{
-					prazniTanjiri[i].SetActive(true);
-				}
+				PlayerPrefs.SetInt("BrojHrane" + ime, PlayerPrefs.GetInt("BrojHrane" + ime, 3) - 1);
+				PrikaziTanjir(i);
+				hrane[i].transform.GetChild(1).gameObject.SetActive(true);
 			}
 		}
 	}
