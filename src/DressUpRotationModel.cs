@@ -30,7 +30,7 @@ public class DressUpRotationModel : MonoBehaviour
 
 				// The starting yaw is stored so each frame sets an absolute angle instead of
 				// accumulating deltas.
-				pocetnaRot = rotationModel.eulerAngles.y;
+				pocetnaRot = rotationModel.localEulerAngles.y;
 				rotirajModel = true;
 			}
 			else

@@ -1421,6 +1421,10 @@ public class Komunikacija : MonoBehaviour {
 		}catch(System.Exception e) {
 			Debug.Log("exception"+e.Message);
 		}
+		if (intent != null) intent.Dispose();
+		launch.Dispose();
+		obj.Dispose();
+		cls.Dispose();
 
 	}
 
@@ -1443,11 +1447,15 @@ public class Komunikacija : MonoBehaviour {
 		}catch(System.Exception e) {
 			Debug.Log("exception"+e.Message);
 		}
+		launch.Dispose();
+		obj.Dispose();
+		cls.Dispose();
 
 		if (intent == null) {
 			return false;
 		}
 
+		intent.Dispose();
 		return true;
 	}
 
