@@ -1327,10 +1327,10 @@ public class DressCharacter : MonoBehaviour {
 	public void GetActiveData()
 	{
 		// prvo ispitivanje da li GetActiveData po prvi put povezan sobom koji obuhvata outfitakive ili kostimaktive
-		int outfitakive = PlayerPrefs.GetInt("characterActive" + 2, 0);
+		int aktivanKostim = PlayerPrefs.GetInt("characterActive" + 2, 0);
 		// A saved costume index of 0 means no costume is worn. Element 0 of category 2 therefore
 		// acts as the empty costume.
-		if (outfitakive != 0)
+		if (aktivanKostim != 0)
 		{
 			costumeSelected = true;
 		}

@@ -1060,8 +1060,8 @@ public class Komunikacija : MonoBehaviour {
 			Konstante.moguNotifikacije = false;
 
 			using (AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer")) {
-			using (AndroidJavaObject aniListObj = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity")) {
-			aniListObj.Call("ShareSlikeTW", arg, PlayerPrefs.GetString("jezik","Engleski"));
+			using (AndroidJavaObject currentActivity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity")) {
+			currentActivity.Call("ShareSlikeTW", arg, PlayerPrefs.GetString("jezik","Engleski"));
 			}
 		}
 	}
@@ -1228,8 +1228,8 @@ public class Komunikacija : MonoBehaviour {
 
 
 		using (AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer")) {
-			using (AndroidJavaObject aniListObj = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity")) {
-				aniListObj.Call("RazneFunkcije", arg, PlayerPrefs.GetString("jezik","Engleski"));
+			using (AndroidJavaObject currentActivity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity")) {
+				currentActivity.Call("RazneFunkcije", arg, PlayerPrefs.GetString("jezik","Engleski"));
 			}
 		}
 
@@ -1309,8 +1309,8 @@ public class Komunikacija : MonoBehaviour {
 	void PozoviEclipse(string imeFunkcije, string parametar)
 	{
 		using (AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer")) {
-			using (AndroidJavaObject aniListObj = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity")) {
-				aniListObj.Call(imeFunkcije, parametar);
+			using (AndroidJavaObject currentActivity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity")) {
+				currentActivity.Call(imeFunkcije, parametar);
 			}
 		}
 	}
@@ -1360,10 +1360,10 @@ public class Komunikacija : MonoBehaviour {
 	/// <param name="arg">Argument.</param>
 	public void UpaliPrviKameraPermisijaDijalog(string arg)
 	{
-		GameObject prikaziSelfie = GameObject.Find ("KontrolaProtokaKrozEkrane");
-		if(prikaziSelfie !=null)
+		GameObject kontrolaProtoka = GameObject.Find ("KontrolaProtokaKrozEkrane");
+		if(kontrolaProtoka !=null)
 			{
-				prikaziSelfie.GetComponent<KontrolaProtokaKrozEkrane> ().KameraPermisijaDijalog1();
+				kontrolaProtoka.GetComponent<KontrolaProtokaKrozEkrane> ().KameraPermisijaDijalog1();
 			}
 	}
 
@@ -1374,10 +1374,10 @@ public class Komunikacija : MonoBehaviour {
 	/// <param name="arg">Argument.</param>
 	public void UpaliDrugiKameraPermisijaDijalog(string arg)
 	{
-		GameObject prikaziSelfie = GameObject.Find ("KontrolaProtokaKrozEkrane");
-		if(prikaziSelfie !=null)
+		GameObject kontrolaProtoka = GameObject.Find ("KontrolaProtokaKrozEkrane");
+		if(kontrolaProtoka !=null)
 		{
-			prikaziSelfie.GetComponent<KontrolaProtokaKrozEkrane> ().KameraPermisijaDijalog2();
+			kontrolaProtoka.GetComponent<KontrolaProtokaKrozEkrane> ().KameraPermisijaDijalog2();
 		}
 	}
 
@@ -1389,10 +1389,10 @@ public class Komunikacija : MonoBehaviour {
 	/// <param name="arg">Argument.</param>
 	public void PokreniSelfieSekvencu(string arg)
 	{
-		GameObject prikaziSelfie = GameObject.Find ("KontrolaProtokaKrozEkrane");
-		if(prikaziSelfie !=null)
+		GameObject kontrolaProtoka = GameObject.Find ("KontrolaProtokaKrozEkrane");
+		if(kontrolaProtoka !=null)
 		{
-			prikaziSelfie.GetComponent<KontrolaProtokaKrozEkrane> ().UpaliSlikanjeKameromSobu();
+			kontrolaProtoka.GetComponent<KontrolaProtokaKrozEkrane> ().UpaliSlikanjeKameromSobu();
 		}
 
 
@@ -1410,19 +1410,19 @@ public class Komunikacija : MonoBehaviour {
 
 		AndroidJavaClass cls = new AndroidJavaClass ("com.unity3d.player.UnityPlayer");
 		AndroidJavaObject obj = cls.GetStatic<AndroidJavaObject> ("currentActivity");
-		AndroidJavaObject launch = obj.Call<AndroidJavaObject> ("getPackageManager");
+		AndroidJavaObject packageManager = obj.Call<AndroidJavaObject> ("getPackageManager");
 
 		Debug.Log (" ********LaunchOtherApp ");
 		AndroidJavaObject intent = null;
 		try {
-			intent = launch.Call<AndroidJavaObject>("getLaunchIntentForPackage", bundleID);
+			intent = packageManager.Call<AndroidJavaObject>("getLaunchIntentForPackage", bundleID);
 			obj.Call("startActivity",intent);
 				
 		}catch(System.Exception e) {
 			Debug.Log("exception"+e.Message);
 		}
 		if (intent != null) intent.Dispose();
-		launch.Dispose();
+		packageManager.Dispose();
 		obj.Dispose();
 		cls.Dispose();
 
@@ -1439,15 +1439,15 @@ public class Komunikacija : MonoBehaviour {
 
 		AndroidJavaClass cls = new AndroidJavaClass ("com.unity3d.player.UnityPlayer");
 		AndroidJavaObject obj = cls.GetStatic<AndroidJavaObject> ("currentActivity");
-		AndroidJavaObject launch = obj.Call<AndroidJavaObject> ("getPackageManager"); 
+		AndroidJavaObject packageManager = obj.Call<AndroidJavaObject> ("getPackageManager"); 
 		Debug.Log (" ********LaunchOtherApp ");
 		AndroidJavaObject intent = null;
 		try {
-			intent = launch.Call<AndroidJavaObject>("getLaunchIntentForPackage", bundleID); 				
+			intent = packageManager.Call<AndroidJavaObject>("getLaunchIntentForPackage", bundleID); 				
 		}catch(System.Exception e) {
 			Debug.Log("exception"+e.Message);
 		}
-		launch.Dispose();
+		packageManager.Dispose();
 		obj.Dispose();
 		cls.Dispose();
 

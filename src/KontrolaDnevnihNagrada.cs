@@ -150,17 +150,16 @@ public class KontrolaDnevnihNagrada : MonoBehaviour
 
         int razlikaUVremenu;
 
-        // Despite the names, gornjaGranica is the lower bound and donjaGranica the upper one: a
-        // difference from 24 to 48 inclusive opens the next day.
-        int gornjaGranica = 24;
-        int donjaGranica = 48;
+        // A difference from 24 to 48 inclusive opens the next day.
+        int donjaGranica = 24;
+        int gornjaGranica = 48;
 
         // Test mode counts minutes instead of hours, so 5 to 48 minutes opens the next day.
         if (Konstante.dnevniBonustest)
         {
             Debug.Log("ProveriDnevniZadatak Konstante.dnevniBonustest");
-            gornjaGranica = 5;
-            donjaGranica = 48;
+            donjaGranica = 5;
+            gornjaGranica = 48;
 
             razlikaUVremenu = (int) razlika.TotalMinutes;
         }
@@ -178,7 +177,7 @@ public class KontrolaDnevnihNagrada : MonoBehaviour
 
         Konstante.upaliDnevneNagradeEkran = false;
 
-        if (razlikaUVremenu >= gornjaGranica && razlikaUVremenu <= donjaGranica)
+        if (razlikaUVremenu >= donjaGranica && razlikaUVremenu <= gornjaGranica)
         {
             Debug.Log("Dnevne nagrade Razlika je :  1  " + razlikaUVremenu);
 
@@ -203,7 +202,7 @@ public class KontrolaDnevnihNagrada : MonoBehaviour
                 }
             }
         }
-        else if (razlikaUVremenu > donjaGranica && !PlayerPrefs.HasKey("PokupioDnevnuNagradu" + 0.ToString()) &&
+        else if (razlikaUVremenu > gornjaGranica && !PlayerPrefs.HasKey("PokupioDnevnuNagradu" + 0.ToString()) &&
                  !PlayerPrefs.HasKey("dnevneNagradetut"))
         {
             Debug.Log("Prosle je vise vremena od gornje granice ali izlazi prvi dan zbog tutorijala");
@@ -217,7 +216,7 @@ public class KontrolaDnevnihNagrada : MonoBehaviour
 
             dilayRewardEkran.OmoguciSakupljanjeNagrade(false);
         }
-        else if (razlikaUVremenu > donjaGranica)
+        else if (razlikaUVremenu > gornjaGranica)
         {
             if (kojiDanUsao >= spisakNagrada.Length)
             {

@@ -137,18 +137,18 @@ public class KontrolaProtokaKrozEkrane : MonoBehaviour
 		Konstante.moguNotifikacije = true;
 
 		//azurac8 - za ispis broj dana od kako je igrica poslednji put igrana
-		System.DateTime vremeEpoch = System.DateTime.Now;
+		System.DateTime sadasnjeVreme = System.DateTime.Now;
 		// If nothing is stored, the default is the current time, so the gap is zero and the
 		// absence bonus cannot trigger.
 		Int64 binarnoVremeUVarijablu = Convert.ToInt64(PlayerPrefs.GetString("StaroVremeIzlaz", System.DateTime.Now.ToBinary().ToString()));
 		System.DateTime konvertovanoStaroVreme = System.DateTime.FromBinary(binarnoVremeUVarijablu);
-		System.TimeSpan razlikaVremena = vremeEpoch.Subtract(konvertovanoStaroVreme);
+		System.TimeSpan razlikaVremena = sadasnjeVreme.Subtract(konvertovanoStaroVreme);
 		// The gap is counted in whole days and truncated. For example, 6.9 days gives 6, which
 		// stays below the 7 day bonus threshold.
-		int brojDanaUSekundama = (int)razlikaVremena.TotalDays;
+		int razlikaUDanima = (int)razlikaVremena.TotalDays;
 		Debug.Log("_______________________Sesija je _______________________"+PlayerPrefs.GetInt("Sesija"));
 		Debug.Log("_______________________Da li treba volume ekran_______________________ "+Konstante.upaliVolumeEkran);
-		Debug.Log("_______________________Razlika u danima je_______________________ "+brojDanaUSekundama);
+		Debug.Log("_______________________Razlika u danima je_______________________ "+razlikaUDanima);
 		Debug.Log("_______________________Vracam se iz mini igrica_______________________ "+Konstante.izMiniIgrica);
 
 		if(kontrolaDnagrada != null){
@@ -252,7 +252,7 @@ public class KontrolaProtokaKrozEkrane : MonoBehaviour
 				UpaliSpecialOfferDijalog();
 			}
 
-			else if(brojDanaUSekundama >= 7){
+			else if(razlikaUDanima >= 7){
 				coinsKontroler.PovecajBrojKoina(200);
 				PodesiRewardDijalog(200,true);
 				UpaliRewardDijalog();
