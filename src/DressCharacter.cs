@@ -215,7 +215,7 @@ public class DressCharacter : MonoBehaviour {
 		}
 		for (int j = 0; j < catArray.Length; j++)
 		{
-			int num = 0;
+			int unseenCount = 0;
 			for (int i = 0; i < catArray[j].elements.Length; i++)
 			{
 				// An item is counted as new when it is unseen and its level, which must be 1 or
@@ -223,15 +223,15 @@ public class DressCharacter : MonoBehaviour {
 				// unbought level-0 items never raise the badge.
 				if (catArray[j].elements[i].seen == false && Konstante.magazineLevel >= catArray[j].elements[i].unlockAtLvl && catArray[j].elements[i].unlockAtLvl >= 1)
 				{
-					num += 1;
+					unseenCount += 1;
 				}
 				else if (catArray[j].elements[i].unlockAtLvl == 0 && catArray[j].elements[i].seen == false && catArray[j].elements[i].bought == true)
 				{
-					num += 1;
+					unseenCount += 1;
 				}
 			}
 
-			indices[j] = num;
+			indices[j] = unseenCount;
 		}
 
 		return indices;
@@ -411,44 +411,44 @@ public class DressCharacter : MonoBehaviour {
 		else
 			costumeSelected = true;
 
-		int indexTmp = getActiveElementIndex(3);
+		int indexOutfit = getActiveElementIndex(3);
 		// aktiviramo deo
 		if (!costumeSelected)
 		{
-			for (int j = 0; j < catArray[3].elements[indexTmp].partsOfCostumes.Length; j++)
+			for (int j = 0; j < catArray[3].elements[indexOutfit].partsOfCostumes.Length; j++)
 			{
 				// Part slots can be empty here; unassigned entries are skipped.
-				if (catArray[3].elements[indexTmp].partsOfCostumes[j] != null)
-					catArray[3].elements[indexTmp].partsOfCostumes[j].SetActive(true);
+				if (catArray[3].elements[indexOutfit].partsOfCostumes[j] != null)
+					catArray[3].elements[indexOutfit].partsOfCostumes[j].SetActive(true);
 
 				// pozivamo promenu materijala ukoliko postoji promena
-				if (catArray[3].elements[indexTmp].hasDiferentStyles)
+				if (catArray[3].elements[indexOutfit].hasDiferentStyles)
 				{
-					if (catArray[3].elements[indexTmp].matHaljina != null)
+					if (catArray[3].elements[indexOutfit].matHaljina != null)
 					{
-						catArray[3].elements[indexTmp].matHaljina.mainTexture = Resources.Load(pathToResourcesOutFits + catArray[3].elements[indexTmp].materialID) as Texture2D;
+						catArray[3].elements[indexOutfit].matHaljina.mainTexture = Resources.Load(pathToResourcesOutFits + catArray[3].elements[indexOutfit].materialID) as Texture2D;
 					}
-					if (catArray[3].elements[indexTmp].matCipele != null)
+					if (catArray[3].elements[indexOutfit].matCipele != null)
 					{
-						catArray[3].elements[indexTmp].matCipele.mainTexture = Resources.Load(pathToResourcesCipele + catArray[3].elements[indexTmp].materialID2) as Texture2D;
+						catArray[3].elements[indexOutfit].matCipele.mainTexture = Resources.Load(pathToResourcesCipele + catArray[3].elements[indexOutfit].materialID2) as Texture2D;
 					}
-					if (catArray[3].elements[indexTmp].matMajica != null)
+					if (catArray[3].elements[indexOutfit].matMajica != null)
 					{
-						catArray[3].elements[indexTmp].matMajica.mainTexture = Resources.Load(pathToResourcesOutFits + catArray[3].elements[indexTmp].materialID3) as Texture2D;
+						catArray[3].elements[indexOutfit].matMajica.mainTexture = Resources.Load(pathToResourcesOutFits + catArray[3].elements[indexOutfit].materialID3) as Texture2D;
 					}
 				}
 
 				// bojimo element
-				if (catArray[3].elements[indexTmp].colorable)
+				if (catArray[3].elements[indexOutfit].colorable)
 				{
-					ColorElement(3, indexTmp, getCurrentColorIndex(3, indexTmp));
+					ColorElement(3, indexOutfit, getCurrentColorIndex(3, indexOutfit));
 				}
-				else if (catArray[3].elements[indexTmp].coloredDress)
+				else if (catArray[3].elements[indexOutfit].coloredDress)
 				{
-					ColorElement(3, indexTmp, getColorIndexForSpecificDress(3, indexTmp));
+					ColorElement(3, indexOutfit, getColorIndexForSpecificDress(3, indexOutfit));
 				}
 				else
-					ColorElementToWhite(3, indexTmp);
+					ColorElementToWhite(3, indexOutfit);
 			}
 
 			int indexNaocare = getActiveElementIndex(4);
@@ -470,42 +470,42 @@ public class DressCharacter : MonoBehaviour {
 			}
 		}
 
-		int indexTmp1 = getActiveElementIndex(2);
+		int indexKostim = getActiveElementIndex(2);
 
 		// aktiviramo deo
 		if (costumeSelected)
 		{
-			for (int j = 0; j < catArray[2].elements[indexTmp1].partsOfCostumes.Length; j++)
+			for (int j = 0; j < catArray[2].elements[indexKostim].partsOfCostumes.Length; j++)
 			{
-				if (catArray[2].elements[indexTmp1].partsOfCostumes[j] != null)
-					catArray[2].elements[indexTmp1].partsOfCostumes[j].SetActive(true);
+				if (catArray[2].elements[indexKostim].partsOfCostumes[j] != null)
+					catArray[2].elements[indexKostim].partsOfCostumes[j].SetActive(true);
 
 				// pozivamo promenu materijala ukoliko postoji promena
-				if (catArray[2].elements[indexTmp1].hasDiferentStyles)
+				if (catArray[2].elements[indexKostim].hasDiferentStyles)
 				{
-					if (catArray[2].elements[indexTmp1].matHaljina != null)
+					if (catArray[2].elements[indexKostim].matHaljina != null)
 					{
 						if (costumeSelected)
 						{
 
-							catArray[2].elements[indexTmp1].matHaljina.mainTexture = Resources.Load(pathToResourcesCostumes + catArray[2].elements[indexTmp1].materialID) as Texture2D;
+							catArray[2].elements[indexKostim].matHaljina.mainTexture = Resources.Load(pathToResourcesCostumes + catArray[2].elements[indexKostim].materialID) as Texture2D;
 						}
 						else
 						{
-							catArray[2].elements[indexTmp1].matHaljina.mainTexture = Resources.Load(pathToResourcesOutFits + catArray[2].elements[indexTmp1].materialID) as Texture2D;
+							catArray[2].elements[indexKostim].matHaljina.mainTexture = Resources.Load(pathToResourcesOutFits + catArray[2].elements[indexKostim].materialID) as Texture2D;
 						}
 					}
-					if (catArray[2].elements[indexTmp1].matCipele != null)
+					if (catArray[2].elements[indexKostim].matCipele != null)
 					{
-						catArray[2].elements[indexTmp1].matCipele.mainTexture = Resources.Load(pathToResourcesCipele + catArray[2].elements[indexTmp1].materialID2) as Texture2D;
+						catArray[2].elements[indexKostim].matCipele.mainTexture = Resources.Load(pathToResourcesCipele + catArray[2].elements[indexKostim].materialID2) as Texture2D;
 					}
-					if (catArray[2].elements[indexTmp1].matMajica != null)
+					if (catArray[2].elements[indexKostim].matMajica != null)
 					{
-						catArray[2].elements[indexTmp1].matMajica.mainTexture = Resources.Load(pathToResourcesOutFits + catArray[2].elements[indexTmp1].materialID3) as Texture2D;
+						catArray[2].elements[indexKostim].matMajica.mainTexture = Resources.Load(pathToResourcesOutFits + catArray[2].elements[indexKostim].materialID3) as Texture2D;
 					}
-					if (catArray[2].elements[indexTmp1].matFrizura != null)
+					if (catArray[2].elements[indexKostim].matFrizura != null)
 					{
-						catArray[2].elements[indexTmp1].matFrizura.mainTexture = Resources.Load(pathToResourcesFrizure + catArray[2].elements[indexTmp1].materialID4) as Texture2D;
+						catArray[2].elements[indexKostim].matFrizura.mainTexture = Resources.Load(pathToResourcesFrizure + catArray[2].elements[indexKostim].materialID4) as Texture2D;
 					}
 				}
 			}
@@ -533,42 +533,42 @@ public class DressCharacter : MonoBehaviour {
 			}
 		}
 
-		int indexTmp = getActiveElementIndex(3);
+		int indexOutfit = getActiveElementIndex(3);
 
 		// aktiviramo deo
-		for (int j = 0; j < catArray[3].elements[indexTmp].partsOfCostumes.Length; j++)
+		for (int j = 0; j < catArray[3].elements[indexOutfit].partsOfCostumes.Length; j++)
 		{
-			if (catArray[3].elements[indexTmp].partsOfCostumes[j] != null)
-				catArray[3].elements[indexTmp].partsOfCostumes[j].SetActive(true);
+			if (catArray[3].elements[indexOutfit].partsOfCostumes[j] != null)
+				catArray[3].elements[indexOutfit].partsOfCostumes[j].SetActive(true);
 
 			// pozivamo promenu materijala ukoliko postoji promena
-			if (catArray[3].elements[indexTmp].hasDiferentStyles)
+			if (catArray[3].elements[indexOutfit].hasDiferentStyles)
 			{
-				if (catArray[3].elements[indexTmp].matHaljina != null)
+				if (catArray[3].elements[indexOutfit].matHaljina != null)
 				{
-					catArray[3].elements[indexTmp].matHaljina.mainTexture = Resources.Load(pathToResourcesOutFits + catArray[3].elements[indexTmp].materialID) as Texture2D;
+					catArray[3].elements[indexOutfit].matHaljina.mainTexture = Resources.Load(pathToResourcesOutFits + catArray[3].elements[indexOutfit].materialID) as Texture2D;
 				}
-				if (catArray[3].elements[indexTmp].matCipele != null)
+				if (catArray[3].elements[indexOutfit].matCipele != null)
 				{
-					catArray[3].elements[indexTmp].matCipele.mainTexture = Resources.Load(pathToResourcesCipele + catArray[3].elements[indexTmp].materialID2) as Texture2D;
+					catArray[3].elements[indexOutfit].matCipele.mainTexture = Resources.Load(pathToResourcesCipele + catArray[3].elements[indexOutfit].materialID2) as Texture2D;
 				}
-				if (catArray[3].elements[indexTmp].matMajica != null)
+				if (catArray[3].elements[indexOutfit].matMajica != null)
 				{
-					catArray[3].elements[indexTmp].matMajica.mainTexture = Resources.Load(pathToResourcesOutFits + catArray[3].elements[indexTmp].materialID3) as Texture2D;
+					catArray[3].elements[indexOutfit].matMajica.mainTexture = Resources.Load(pathToResourcesOutFits + catArray[3].elements[indexOutfit].materialID3) as Texture2D;
 				}
 			}
 
 			// bojimo element
-			if (catArray[3].elements[indexTmp].colorable)
+			if (catArray[3].elements[indexOutfit].colorable)
 			{
-				ColorElement(3, indexTmp, getCurrentColorIndex(3, indexTmp));
+				ColorElement(3, indexOutfit, getCurrentColorIndex(3, indexOutfit));
 			}
-			else if (catArray[3].elements[indexTmp].coloredDress)
+			else if (catArray[3].elements[indexOutfit].coloredDress)
 			{
-				ColorElement(3, indexTmp, getColorIndexForSpecificDress(3, indexTmp));
+				ColorElement(3, indexOutfit, getColorIndexForSpecificDress(3, indexOutfit));
 			}
 			else
-				ColorElementToWhite(3, indexTmp);
+				ColorElementToWhite(3, indexOutfit);
 		}
 	}
 
@@ -1736,16 +1736,16 @@ public class DressCharacter : MonoBehaviour {
 
 		int[] orderIzgleda = new int[] { 0, 30, 28, 34, 40, 44, 48, 1, 2, 3, 32, 37, 27, 4, 5, 31, 35, 29, 6, 8, 33, 36, 7, 9, 10, 38, 39, 41, 43, 11, 13, 12, 42, 14, 45, 21, 16, 17, 18, 19, 15, 46, 20, 22, 23, 24, 25, 26, 47 };
 
-		List<Element> ListY = new List<Element>();
+		List<Element> ListIzgleda = new List<Element>();
 
 		for (int i = 0; i < catArray[3].elements.Length; i++)
 		{
-			ListY.Add(catArray[3].elements[orderIzgleda[i]]);
+			ListIzgleda.Add(catArray[3].elements[orderIzgleda[i]]);
 		}
 
 		for (int i = 0; i < orderIzgleda.Length; i++)
 		{
-			catArray[3].elements[i] = ListY[i];
+			catArray[3].elements[i] = ListIzgleda[i];
 
 
 

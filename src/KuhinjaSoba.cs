@@ -162,11 +162,11 @@ public class KuhinjaSoba : MonoBehaviour {
             // The dragged food is placed 10 units in front of the HUD camera, under the finger.
             hranaJedna.position = HudCamera.ScreenToWorldPoint (new Vector3 (Input.mousePosition.x, Input.mousePosition.y, 10));
             Vector2 usta = new Vector2 (pozicijaUsta.position.x, pozicijaUsta.position.y);
-            Vector3 vector3 = HudCamera.ScreenToWorldPoint (Input.mousePosition);
-            Vector2 tackaKlik = new Vector2 (vector3.x, vector3.y);
+            Vector3 tackaPrsta = HudCamera.ScreenToWorldPoint (Input.mousePosition);
+            Vector2 tackaKlik = new Vector2 (tackaPrsta.x, tackaPrsta.y);
 
-            float x = vector3.x - pozicijaUsta.position.x;
-            float y = vector3.y - pozicijaUsta.position.y;
+            float x = tackaPrsta.x - pozicijaUsta.position.x;
+            float y = tackaPrsta.y - pozicijaUsta.position.y;
 
             // This distance is kept for ZavrshioJeHranu, which reads it on release.
             razdaljinaOdUsta = Vector2.Distance (usta, tackaKlik);

@@ -206,8 +206,8 @@ public class KupatiloSoba : MonoBehaviour
 		{
 			Vector2 pocXY = new Vector2(pozicijaUsta.position.x, pozicijaUsta.position.y);
 
-			Vector3 tmporary = HudCamera.ScreenToWorldPoint(Input.mousePosition);
-			Vector2 krajXY = new Vector2(tmporary.x, tmporary.y);
+			Vector3 tackaPrsta = HudCamera.ScreenToWorldPoint(Input.mousePosition);
+			Vector2 krajXY = new Vector2(tackaPrsta.x, tackaPrsta.y);
 
 			float tmpx = krajXY.x - pocXY.x;
 			float tmpy = krajXY.y - pocXY.y;					

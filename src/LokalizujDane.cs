@@ -138,7 +138,7 @@ public class LokalizujDane : MonoBehaviour
         }
         else if (trenutni != "Tajlandski")
         {
-            VartiObicanFont();
+            VratiObicanFont();
         }
 
 
@@ -176,7 +176,7 @@ public class LokalizujDane : MonoBehaviour
         }
     }
 
-    void VartiObicanFont()
+    void VratiObicanFont()
     {
         for (int i = 0; i < texts.Length; i++)
         {
