@@ -202,7 +202,7 @@ public class DressCharacter : MonoBehaviour {
 		// The count label is optional, but MainDressUpBadge must be assigned.
 		if (newElementsCountBadge != null)
 		{
-			newElementsCountBadge.text = (sum).ToString();
+			newElementsCountBadge.text = sum.ToString();
 		}
 	}
 
@@ -580,14 +580,14 @@ public class DressCharacter : MonoBehaviour {
 	{
 
 		int indexKrzno = getActiveElementIndex(1);
-		avatarMatGlava.mainTexture = Resources.Load(pathToResourcesFursGlava + catArray[1].elements[indexKrzno].materialID.ToString()) as Texture2D;
-		avatarMatGlava3.mainTexture = Resources.Load(pathToResourcesFursGlava + catArray[1].elements[indexKrzno].materialID.ToString()) as Texture2D;
-		avatarMatGlava2.SetTexture("_MainTex", Resources.Load(pathToResourcesFursGlava + catArray[1].elements[indexKrzno].materialID.ToString()) as Texture2D);
+		avatarMatGlava.mainTexture = Resources.Load(pathToResourcesFursGlava + catArray[1].elements[indexKrzno].materialID) as Texture2D;
+		avatarMatGlava3.mainTexture = Resources.Load(pathToResourcesFursGlava + catArray[1].elements[indexKrzno].materialID) as Texture2D;
+		avatarMatGlava2.SetTexture("_MainTex", Resources.Load(pathToResourcesFursGlava + catArray[1].elements[indexKrzno].materialID) as Texture2D);
 
-		avatarMatTelo.mainTexture = Resources.Load(pathToResourcesFursTelo + catArray[1].elements[indexKrzno].materialID2.ToString()) as Texture2D;
+		avatarMatTelo.mainTexture = Resources.Load(pathToResourcesFursTelo + catArray[1].elements[indexKrzno].materialID2) as Texture2D;
 
 		int indexOci = getActiveElementIndex(0);
-		eyesMat.mainTexture = Resources.Load(pathToResourcesEyes + catArray[0].elements[indexOci].materialID.ToString()) as Texture2D;
+		eyesMat.mainTexture = Resources.Load(pathToResourcesEyes + catArray[0].elements[indexOci].materialID) as Texture2D;
 
 	}
 
@@ -738,18 +738,18 @@ public class DressCharacter : MonoBehaviour {
 		// fursati delovi - biraju se celi skinovi telo glava
 		if (catArray[categoryIndex].categoryType == Category.Type.Furs)
 		{
-			avatarMatGlava.mainTexture = Resources.Load(pathToResourcesFursGlava + catArray[categoryIndex].elements[elementIndex].materialID.ToString()) as Texture2D;
-			avatarMatGlava3.mainTexture = Resources.Load(pathToResourcesFursGlava + catArray[categoryIndex].elements[elementIndex].materialID.ToString()) as Texture2D;
-			avatarMatGlava2.SetTexture("_MainTex", Resources.Load(pathToResourcesFursGlava + catArray[categoryIndex].elements[elementIndex].materialID.ToString()) as Texture2D);
+			avatarMatGlava.mainTexture = Resources.Load(pathToResourcesFursGlava + catArray[categoryIndex].elements[elementIndex].materialID) as Texture2D;
+			avatarMatGlava3.mainTexture = Resources.Load(pathToResourcesFursGlava + catArray[categoryIndex].elements[elementIndex].materialID) as Texture2D;
+			avatarMatGlava2.SetTexture("_MainTex", Resources.Load(pathToResourcesFursGlava + catArray[categoryIndex].elements[elementIndex].materialID) as Texture2D);
 
-			avatarMatTelo.mainTexture = Resources.Load(pathToResourcesFursTelo + catArray[categoryIndex].elements[elementIndex].materialID2.ToString()) as Texture2D;
+			avatarMatTelo.mainTexture = Resources.Load(pathToResourcesFursTelo + catArray[categoryIndex].elements[elementIndex].materialID2) as Texture2D;
 
 		}
 		// delovi za promenu boje zenica
 		else if (catArray[categoryIndex].categoryType == Category.Type.EyeColor)
 		{
 			
-			eyesMat.mainTexture = Resources.Load(pathToResourcesEyes + catArray[categoryIndex].elements[elementIndex].materialID.ToString()) as Texture2D;
+			eyesMat.mainTexture = Resources.Load(pathToResourcesEyes + catArray[categoryIndex].elements[elementIndex].materialID) as Texture2D;
 		}
 	}
 
@@ -1890,17 +1890,17 @@ public class DressCharacter : MonoBehaviour {
 		//ocicu
 		if (ociIndex != -1)
 		{
-			eyesMat.mainTexture = Resources.Load(pathToResourcesEyes + catArray[0].elements[ociIndex].materialID.ToString()) as Texture2D;
+			eyesMat.mainTexture = Resources.Load(pathToResourcesEyes + catArray[0].elements[ociIndex].materialID) as Texture2D;
 		}
 
 		//krznoI glava i telo
 		if (krznaIndex != -1)
 		{
-			avatarMatGlava.mainTexture = Resources.Load(pathToResourcesFursGlava + catArray[1].elements[krznaIndex].materialID.ToString()) as Texture2D;
-			avatarMatGlava3.mainTexture = Resources.Load(pathToResourcesFursGlava + catArray[1].elements[krznaIndex].materialID.ToString()) as Texture2D;
-			avatarMatGlava2.SetTexture("_MainTex", Resources.Load(pathToResourcesFursGlava + catArray[1].elements[krznaIndex].materialID.ToString()) as Texture2D);
+			avatarMatGlava.mainTexture = Resources.Load(pathToResourcesFursGlava + catArray[1].elements[krznaIndex].materialID) as Texture2D;
+			avatarMatGlava3.mainTexture = Resources.Load(pathToResourcesFursGlava + catArray[1].elements[krznaIndex].materialID) as Texture2D;
+			avatarMatGlava2.SetTexture("_MainTex", Resources.Load(pathToResourcesFursGlava + catArray[1].elements[krznaIndex].materialID) as Texture2D);
 
-			avatarMatTelo.mainTexture = Resources.Load(pathToResourcesFursTelo + catArray[1].elements[krznaIndex].materialID2.ToString()) as Texture2D;
+			avatarMatTelo.mainTexture = Resources.Load(pathToResourcesFursTelo + catArray[1].elements[krznaIndex].materialID2) as Texture2D;
 		}
 
 		if (kostimIndex != -1)
@@ -2075,13 +2075,11 @@ public class DressCharacter : MonoBehaviour {
 					// Hairstyles 2 and 20 load a fixed texture name instead of their materialID4.
 					if (frizuraIndex == 2)
 					{
-						string tmpStr = "Black and white gear hair";
-						catArray[5].elements[frizuraIndex].matFrizura.mainTexture = Resources.Load(pathToResourcesFrizure + tmpStr) as Texture2D;
+						catArray[5].elements[frizuraIndex].matFrizura.mainTexture = Resources.Load(pathToResourcesFrizure + "Black and white gear hair") as Texture2D;
 					}
 					else if (frizuraIndex == 20)
 					{
-						string tmpStr = "Bridal set hair";
-						catArray[5].elements[frizuraIndex].matFrizura.mainTexture = Resources.Load(pathToResourcesFrizure + tmpStr) as Texture2D;
+						catArray[5].elements[frizuraIndex].matFrizura.mainTexture = Resources.Load(pathToResourcesFrizure + "Bridal set hair") as Texture2D;
 					}
 					else
 					{

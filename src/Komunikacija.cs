@@ -228,8 +228,7 @@ public class Komunikacija : MonoBehaviour {
 	/// </summary>
 	public void TrenutnaVerzijaIgre(string arg)
 	{
-		int aa = int.Parse (arg);
-		Konstante.trenutnaVerzijaIgre = aa;
+		Konstante.trenutnaVerzijaIgre = int.Parse (arg);
 	}
 
 	/// <summary>

@@ -280,16 +280,13 @@ public class KontrolaDnevnihNagrada : MonoBehaviour
             {
                 PlayerPrefs.SetString("PrviKrug", "sss");
 
-                int temp = PlayerPrefs.GetInt("trenutniBrojOsvojenihNovcica", 0);
-                kontrolaNovcica.PovecajBrojKoina(temp);
+                kontrolaNovcica.PovecajBrojKoina(PlayerPrefs.GetInt("trenutniBrojOsvojenihNovcica", 0));
             }
             else
             {
                 PlayerPrefs.DeleteKey("PrviKrug");
 
-                int temp = PlayerPrefs.GetInt("trenutniBrojOsvojenihDijamanata", 0);
-
-                kontrolaNovcica.PovecajBrojDijamanata(temp);
+                kontrolaNovcica.PovecajBrojDijamanata(PlayerPrefs.GetInt("trenutniBrojOsvojenihDijamanata", 0));
             }
 
 
@@ -330,13 +327,11 @@ public class KontrolaDnevnihNagrada : MonoBehaviour
         {
             if (spisakNagrada[i].sveKarte[0].tipKarte == TipKarte.Novcic)
             {
-                int temp = spisakNagrada[i].sveKarte[0].brojNovcica;
-                slajder.GetChild(i).GetComponent<PodesiPoljaDnevniBonus>().SetujVrednostNagrade(temp);
+                slajder.GetChild(i).GetComponent<PodesiPoljaDnevniBonus>().SetujVrednostNagrade(spisakNagrada[i].sveKarte[0].brojNovcica);
             }
             else
             {
-                int temp = spisakNagrada[i].sveKarte[0].brojDijamanta;
-                slajder.GetChild(i).GetComponent<PodesiPoljaDnevniBonus>().SetujVrednostNagrade(temp);
+                slajder.GetChild(i).GetComponent<PodesiPoljaDnevniBonus>().SetujVrednostNagrade(spisakNagrada[i].sveKarte[0].brojDijamanta);
             }
 
             // Collected beats skipped, and skipped beats active.

@@ -287,8 +287,7 @@ public class KontrolaProtokaKrozEkrane : MonoBehaviour
 		ProveriFacebookLogIn();
 
 		// Range with integer arguments excludes the upper bound, so randomSplash is always 0 or 1.
-		int randomVrednost = UnityEngine.Random.Range(0, 2);
-		Konstante.randomSplash = randomVrednost;
+		Konstante.randomSplash = UnityEngine.Random.Range(0, 2);
 
 
 	}

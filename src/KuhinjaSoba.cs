@@ -158,7 +158,6 @@ public class KuhinjaSoba : MonoBehaviour {
 
 
         if (poceoHrana) {
-            Vector3 pom = hranaJedna.position;
             // The dragged food is placed 10 units in front of the HUD camera, under the finger.
             hranaJedna.position = HudCamera.ScreenToWorldPoint (new Vector3 (Input.mousePosition.x, Input.mousePosition.y, 10));
             Vector2 usta = new Vector2 (pozicijaUsta.position.x, pozicijaUsta.position.y);
@@ -519,12 +518,11 @@ public class KuhinjaSoba : MonoBehaviour {
     }
 
     string RaycastFunct2DCamera(Vector3 tach){
-        Vector3 ttt = tach;
         RaycastHit hit;
     
         // Hits are limited to 30 units from the camera. The name of the first collider hit is
         // returned, or an empty string on a miss.
-        Ray ray = HudCamera.ScreenPointToRay (ttt + (Vector3.forward * 4.71f));
+        Ray ray = HudCamera.ScreenPointToRay (tach + (Vector3.forward * 4.71f));
         if (Physics.Raycast (ray, out hit, 30)) {
             return hit.transform.name;
         } else {
@@ -533,10 +531,9 @@ public class KuhinjaSoba : MonoBehaviour {
     }
 
     string RaycastFunct3DCamera(Vector3 tach){
-        Vector3 ttt = tach;
         RaycastHit hit;
     
-        Ray ray = MainCamera.ScreenPointToRay (ttt + (Vector3.forward * 4.71f));
+        Ray ray = MainCamera.ScreenPointToRay (tach + (Vector3.forward * 4.71f));
         if (Physics.Raycast (ray, out hit, 30)) {
             return hit.transform.name;
         } else {

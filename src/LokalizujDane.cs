@@ -126,8 +126,6 @@ public class LokalizujDane : MonoBehaviour
 
         XmlNode data = loaded.FirstChild;
 
-        string[] items = new string[loaded.FirstChild.ChildNodes.Count];
-
         if (trenutni == "Tajlandski")
         {
             PromeniFontZaTai();
