@@ -38,7 +38,7 @@ public class Komunikacija : MonoBehaviour {
 	void Start () {
 		DontDestroyOnLoad (this.gameObject);
 		SceneManager.sceneLoaded += ucitanaScena;
-		Screen.sleepTimeout= -1;
+		Screen.sleepTimeout= SleepTimeout.NeverSleep;
 		OtkaziNotifikacije ();
 		pauza=true;
 		pozvanInApp = false;
